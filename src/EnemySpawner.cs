@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using DOZ.Common;
-using DOZ.EventSystem;
 
 public class EnemySpawner : MonoBehaviour
 {

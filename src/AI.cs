@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace DOZ.Common
+{
+	public class AI : MonoBehaviour
+	{
+		public WaypointGroup waypointGroup;
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace DOZ.Common
+{
+	public class WaypointGroup : MonoBehaviour
+	{
+	}
+}
