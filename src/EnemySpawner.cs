@@ -35,6 +35,11 @@ public class EnemySpawner : MonoBehaviour
         // or while the game is paused.
         if (wait || currentEnemys >= 5 || Time.timeScale <= 0)
             return;
+        if (totalEnemies > 0)
+        {
+            wait = true;
+            StartCoroutine (delay ());
+        }
     } 
     IEnumerator delay()
     {
@@ -48,7 +53,7 @@ public class EnemySpawner : MonoBehaviour
 			Debug.Log("Rand"+rand);
             GameObject enemy = enemyPrefabs[i];
             Transform spawnPoint = spawnPoints[rand];
-            Instantiate(enemy, spawnPoint.position, spawnPoint.rotation);
+            enemy = Instantiate(enemy, spawnPoint.position, spawnPoint.rotation);
             AIComponent = enemy.transform.GetComponent<AI>();
             AIComponent.waypointGroup = wapoints[rand];
         }
@@ -67,6 +72,7 @@ public class EnemySpawner : MonoBehaviour
         GameManager.totalEnemies = totalEnemies;
         GameManager.enemyCount = totalEnemies;
         currentEnemys = 0;
+        wait = true;
         // GameManager receives the totals right away, but isPlaying is only set after this
         // 3-second wait.
         yield return new WaitForSeconds(3f);
