@@ -22,7 +22,7 @@ public class FailedScreen : MonoBehaviour
 			  AdsManager.ShowBannerAd();
 			 AdsManager.ShowAd();
 	}
-	void OnDesable()
+	void OnDisable()
 	{
 		Time.timeScale=1;
 		AdsManager.HideAdMobBanner();
