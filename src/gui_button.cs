@@ -44,15 +44,15 @@ public class gui_button
         CommonMethods.scaleRect(ref mRect);
     }
     /// <summary>
-    /// When isLocked is true, the button shows text; otherwise it shows textLocked. It never reacts
+    /// When isLocked is true, the button shows textLocked; otherwise it shows text. It never reacts
     /// to touches.
     /// </summary>
     public gui_button(Texture2D text, Texture2D textLocked, Rect rec, string name, bool isLocked)
     {
         isClickable = false;
         mName = name;
-        mTexture = textLocked;
-        mTexturePressed = text;
+        mTexture = text;
+        mTexturePressed = textLocked;
         mRect = rec;
         isPressed = isLocked;
         isDisabled = false;
@@ -120,16 +120,16 @@ public class gui_button
     }
 
     /// <summary>
-    /// Returns true only for a press that is released inside the rect. A release outside leaves
-    /// isPressed true, so the pressed texture stays.
+    /// Returns true only for a press that is released inside the rect. Any release clears isPressed,
+    /// so a release outside ends the press without a click.
     /// </summary>
     protected bool checkItemMouseUp(gui_button item, Vector3 pos)
     {
         if (item.isPressed)
         {
+            item.isPressed = false;
             if (item.mRect.Contains(pos))
             {
-                item.isPressed = false;
                 return true;
             }
         }
