@@ -34,7 +34,8 @@ public static class CommonMethods {
     }
 
     /// <summary>
-    /// Same mapping, but heights use an 800 reference. On 1920x1200, y 100 becomes 150.
+    /// Same mapping, but with largeScreenDimens heights use an 800 reference. On 1920x1200, y 100
+    /// becomes 150.
     /// </summary>
     public static void scaleRect(ref Rect outRect, bool largeScreenDimens)
     {
@@ -48,9 +49,9 @@ public static class CommonMethods {
         outRect.y = tempY;
     }
 
-    private static float scalePixelUnit(float i, bool isX, bool isY)
+    private static float scalePixelUnit(float i, bool isX, bool largeScreenDimens)
     {
-        float temp = isX ? i* Screen.width / (1280) : i* Screen.height / (800) ;        
+        float temp = isX ? i* Screen.width / (1280) : i* Screen.height / (largeScreenDimens ? 800 : 720) ;        
         return temp;
     }
 }
