@@ -17,20 +17,15 @@ public static class CommonMethods {
     /// </summary>
     public static void scaleRect(ref Rect outRect) 
     {
-        float tempX = scalePixelUnit(outRect.x,true);
-        float tempWidth = scalePixelUnit(outRect.width,true);
-        float tempHeight = scalePixelUnit(outRect.height,false);
-        float tempY = scalePixelUnit(outRect.y,false);  
-        outRect.x = tempX;
-        outRect.width = tempWidth;
-        outRect.height = tempHeight;
-        outRect.y = tempY;
+        outRect.x = scalePixelUnit(outRect.x,true);
+        outRect.width = scalePixelUnit(outRect.width,true);
+        outRect.height = scalePixelUnit(outRect.height,false);
+        outRect.y = scalePixelUnit(outRect.y,false);
     }
 
-    private static float scalePixelUnit(float i,bool isX)
+    private static float scalePixelUnit(float pixelUnit,bool isX)
     {
-        float temp = isX ? i* Screen.width / (1280) : i* Screen.height / (720) ;        
-        return temp;
+        return isX ? pixelUnit* Screen.width / 1280 : pixelUnit* Screen.height / 720;
     }
 
     /// <summary>
@@ -39,19 +34,14 @@ public static class CommonMethods {
     /// </summary>
     public static void scaleRect(ref Rect outRect, bool largeScreenDimens)
     {
-        float tempX = scalePixelUnit(outRect.x,true,largeScreenDimens);
-        float tempWidth = scalePixelUnit(outRect.width,true, largeScreenDimens);
-        float tempHeight = scalePixelUnit(outRect.height,false, largeScreenDimens);
-        float tempY = scalePixelUnit(outRect.y,false, largeScreenDimens);
-        outRect.x = tempX;
-        outRect.width = tempWidth;
-        outRect.height = tempHeight;
-        outRect.y = tempY;
+        outRect.x = scalePixelUnit(outRect.x,true,largeScreenDimens);
+        outRect.width = scalePixelUnit(outRect.width,true, largeScreenDimens);
+        outRect.height = scalePixelUnit(outRect.height,false, largeScreenDimens);
+        outRect.y = scalePixelUnit(outRect.y,false, largeScreenDimens);
     }
 
-    private static float scalePixelUnit(float i, bool isX, bool largeScreenDimens)
+    private static float scalePixelUnit(float pixelUnit, bool isX, bool largeScreenDimens)
     {
-        float temp = isX ? i* Screen.width / (1280) : i* Screen.height / (largeScreenDimens ? 800 : 720) ;        
-        return temp;
+        return isX ? pixelUnit* Screen.width / 1280 : pixelUnit* Screen.height / (largeScreenDimens ? 800 : 720);
     }
 }
