@@ -8,7 +8,7 @@ public class FailedScreen : MonoBehaviour
 	public Text Accuracy_Text;
 	public Text headshot_Text;
 	float accuracy;
-	int scoer;
+	int score;
 	public Loading loading;
 	void Start () { 
 	}   
@@ -48,7 +48,7 @@ public class FailedScreen : MonoBehaviour
 	 void CalculateScore()
 	{
 		GameData.settCoins(GameManager.Coins); 
-		accuracy = GameManager.bulletsFire > 0 ? (float)(GameManager.bulletsHit) / (float)(GameManager.bulletsFire)*100 : 0;
+		accuracy = GameManager.bulletsFire > 0 ? (float)GameManager.bulletsHit / GameManager.bulletsFire * 100 : 0;
 	}
 	void Load()
 	{                  
