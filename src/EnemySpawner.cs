@@ -15,7 +15,7 @@ public class EnemySpawner : MonoBehaviour
     public static int currentEnemys;
     public GameObject waveGuiObj;
     GameObject waveGuiObjInstance;
-    int rand;
+    int spawnIndex;
     void Start()
 	{
 	}
@@ -50,21 +50,21 @@ public class EnemySpawner : MonoBehaviour
         for (int i = 0; i < enemiesToSpawnAtTheSameTime; i++)
         {
             
-			Debug.Log("Rand"+rand);
+			Debug.Log("Rand"+spawnIndex);
             GameObject enemy = enemyPrefabs[i];
-            Transform spawnPoint = spawnPoints[rand];
+            Transform spawnPoint = spawnPoints[spawnIndex];
             enemy = Instantiate(enemy, spawnPoint.position, spawnPoint.rotation);
             AIComponent = enemy.transform.GetComponent<AI>();
-            AIComponent.waypointGroup = wapoints[rand];
+            AIComponent.waypointGroup = wapoints[spawnIndex];
         }
         currentEnemys++;
         totalEnemies--;
         wait = false;
-		// rand steps through spawn points and waypoint groups together: with 3 points it goes
+		// spawnIndex steps through spawn points and waypoint groups together: with 3 points it goes
 		// 0,1,2,0. wapoints needs at least as many entries as spawnPoints.
-		rand++;
-		if (rand >= spawnPoints.Length) {			
-			rand = 0;
+		spawnIndex++;
+		if (spawnIndex >= spawnPoints.Length) {			
+			spawnIndex = 0;
 		}
     }
     IEnumerator reset()
@@ -76,7 +76,7 @@ public class EnemySpawner : MonoBehaviour
         // GameManager receives the totals right away, but isPlaying is only set after this
         // 3-second wait.
         yield return new WaitForSeconds(3f);
-        rand = 0;
+        spawnIndex = 0;
         
         GameManager.isPlaying = true;
         wait = false;
