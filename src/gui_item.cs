@@ -16,15 +16,15 @@ public class gui_item
     }
 
     /// <summary>
-    /// The bool picks the 1280x800 reference scaling instead of 1280x720.
+    /// largeScreenDimens picks the 1280x800 reference scaling instead of 1280x720.
     /// </summary>
-    public gui_item(Texture2D text, Texture2D textPress, Rect rec,bool a)
+    public gui_item(Texture2D text, Texture2D textPress, Rect rec,bool largeScreenDimens)
     {
         mTexture = text;
         mTexturePressed = textPress;
         mRect = rec;
         isPressed = false;
-        CommonMethods.scaleRect(ref mRect, a);
+        CommonMethods.scaleRect(ref mRect, largeScreenDimens);
     }
 
     /// <summary>
