@@ -12,7 +12,7 @@ public class Finished : MonoBehaviour
 		// A timeScale of 0 freezes scaled timers and physics until something sets it back to 1.
 		Time.timeScale=0;
 	}
-	void OnDesable()
+	void OnDisable()
 	{
       
     }

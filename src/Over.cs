@@ -14,7 +14,7 @@ public class Over : MonoBehaviour
 		 AdsManager.ShowBannerAd();
 			 AdsManager.ShowAd();
 	}
-	void OnDesable()
+	void OnDisable()
 	{
       
     }
